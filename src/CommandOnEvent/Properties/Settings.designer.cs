@@ -94,6 +94,7 @@ namespace CommandOnEvent.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Binary)]
         public global::System.Collections.SortedList commandLib {
             get {
                 return ((global::System.Collections.SortedList)(this["commandLib"]));
