@@ -54,6 +54,12 @@ namespace CommandOnEvent.Tests
             return "CommandPath=\"" + dir + "\" CommandFile=\"" + name + "\"";
         }
 
+        /// <summary>A DVDWatched entry whose command file NAME.txt holds NAME.</summary>
+        string WatchedCommand(string name)
+        {
+            return "<Event Name=\"DVDWatched\" " + CommandFile(name + ".txt", name) + " Type=\"cmd\" />";
+        }
+
         void Load()
         {
             host = new HostAPI(Path.Combine(dir, "collection.xml"));
@@ -163,9 +169,9 @@ namespace CommandOnEvent.Tests
         [Fact]
         public void LoadMenuReloadsTheTableAndKeepsItWhenTheFileIsMalformed()
         {
-            WriteCommands(rawXml, "<Event Name=\"DVDWatched\" " + CommandFile("old.txt", "old") + " Type=\"cmd\" />");
+            WriteCommands(rawXml, WatchedCommand("old"));
             Load();
-            WriteCommands(rawXml, "<Event Name=\"DVDWatched\" " + CommandFile("new.txt", "new") + " Type=\"cmd\" />");
+            WriteCommands(rawXml, WatchedCommand("new"));
 
             Assert.Contains("ShowNotification Success: Event Commands Refreshed.", Deliver(100, "1"));
             Assert.Contains("new.txt", Deliver(408, null));
@@ -177,9 +183,9 @@ namespace CommandOnEvent.Tests
         [Fact]
         public void EditMenuStartsTheEditorAndReloadsAfterItExits()
         {
-            WriteCommands(rawXml, "<Event Name=\"DVDWatched\" " + CommandFile("old.txt", "old") + " Type=\"cmd\" />");
+            WriteCommands(rawXml, WatchedCommand("old"));
             Load();
-            WriteCommands(rawXml, "<Event Name=\"DVDWatched\" " + CommandFile("edited.txt", "edited") + " Type=\"cmd\" />");
+            WriteCommands(rawXml, WatchedCommand("edited"));
 
             Deliver(100, "2");
             Assert.Contains("edited.txt", Deliver(408, null));
@@ -191,13 +197,13 @@ namespace CommandOnEvent.Tests
             Directory.CreateDirectory(Path.Combine(guiFolder, "CommandOnEventGUI"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "CommandOnEventGUI", "CommandOnEventGUI.exe"),
                 Path.Combine(guiFolder, "CommandOnEventGUI", "CommandOnEventGUI.exe"));
-            WriteCommands(rawXml, "<Event Name=\"DVDWatched\" " + CommandFile("raw.txt", "raw") + " Type=\"cmd\" />");
-            WriteCommands(guiXml, "<Event Name=\"DVDWatched\" " + CommandFile("gui.txt", "gui") + " Type=\"cmd\" />");
+            WriteCommands(rawXml, WatchedCommand("raw"));
+            WriteCommands(guiXml, WatchedCommand("gui"));
             Load();
 
             Assert.Equal(new[] { "CyveLin Configurator|3|True" }, host.MenuItems.Values.Select(m => m[1] + "|" + m[2] + "|" + m[3]));
             Assert.Contains("gui.txt", Deliver(408, null));
-            WriteCommands(guiXml, "<Event Name=\"DVDWatched\" " + CommandFile("configured.txt", "configured") + " Type=\"cmd\" />");
+            WriteCommands(guiXml, WatchedCommand("configured"));
             Deliver(100, "3");
             Assert.Contains("configured.txt", Deliver(408, null));
         }
@@ -205,7 +211,7 @@ namespace CommandOnEvent.Tests
         [Fact]
         public void EventErrorsAreShownInAMessageBoxAndHandlingGoesOn()
         {
-            WriteCommands(rawXml, "<Event Name=\"DVDWatched\" " + CommandFile("watched.txt", "watched") + " Type=\"cmd\" />");
+            WriteCommands(rawXml, WatchedCommand("watched"));
             Load();
             string box;
 
@@ -229,7 +235,7 @@ namespace CommandOnEvent.Tests
         [Fact]
         public void ASavedTableRunsInALaterSessionWithoutTheFile()
         {
-            WriteCommands(rawXml, "<Event Name=\"DVDWatched\" " + CommandFile("saved.txt", "saved") + " Type=\"cmd\" />");
+            WriteCommands(rawXml, WatchedCommand("saved"));
             Load();
             Assert.Null(loadError);
             File.Delete(rawXml);
