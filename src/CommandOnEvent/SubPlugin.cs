@@ -64,8 +64,7 @@ namespace CommandOnEvent {
                                     string strGetXML = dVDInfo.GetXML(true);
                                     // symbolsub treats the placeholder as a case-insensitive
                                     // regex, so {TITLE} is replaced as well. The replacement text
-                                    // is used as a regex replacement pattern, so a title
-                                    // containing "$1" is changed.
+                                    // is inserted as it is, so a title containing "$1" is kept.
                                     symbolsub(ref commandArgs, "{pid}", pid);
                                     symbolsub(ref commandArgs, "{xml}", strGetXML);
                                     symbolsub(ref commandArgs, "{title}", dVDInfo.GetTitle() ?? "");
@@ -124,6 +123,8 @@ namespace CommandOnEvent {
                         prog.Kill();
                     }
                 } catch (InvalidOperationException) { }
+            } finally {
+                prog.Dispose();
             }
         }
 
@@ -306,7 +307,7 @@ namespace CommandOnEvent {
 
         private void symbolsub(ref string inStr, string findStr, string newStr) {
             System.Text.RegularExpressions.Regex sy = new System.Text.RegularExpressions.Regex(findStr, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            inStr = sy.Replace(inStr, newStr);
+            inStr = sy.Replace(inStr, m => newStr);
         }
         /// <summary>
         /// Errors are returned through clickxcep, and a started process is killed if still running.
@@ -352,6 +353,8 @@ namespace CommandOnEvent {
                         prog.Kill();
                     }
                 } catch (InvalidOperationException) { }
+            } finally {
+                prog.Dispose();
             }
         }
         /// <summary>
