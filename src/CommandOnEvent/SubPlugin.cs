@@ -32,18 +32,17 @@ namespace CommandOnEvent {
                     // Table keys are enum names, so an XML Name attribute must match the enum
                     // member exactly, for example "DVDSelected" for 400. An unknown number gives
                     // null, and ContainsKey then throws into the catch.
-                    string testEvent = Enum.GetName(typeof(EventList), EventType);
-                    if (commandLib.ContainsKey(testEvent))
+                    string eventName = Enum.GetName(typeof(EventList), EventType);
+                    if (commandLib.ContainsKey(eventName))
                     {
                         int localityId = 0, formatId = 0;
-                        int index = commandLib.IndexOfKey(testEvent);
                         // Null event data becomes an empty string, so {pid} in the file path is
                         // removed rather than left in place.
                         string pid = EventData?.ToString() ?? "";
                         string upc = "";
                         // Each entry is { full command path, Type, Args }, in the order built by
                         // buildCommandLib.
-                        string[] eventCommand = (string[])commandLib.GetByIndex(index);
+                        string[] eventCommand = (string[])commandLib.GetByIndex(commandLib.IndexOfKey(eventName));
                         string commandFile = eventCommand[0].Replace("{pid}", pid);
                         string commandWith = eventCommand[1];
                         string commandArgs = eventCommand[2];
